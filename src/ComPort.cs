@@ -889,6 +889,38 @@ namespace p25recv_tuner
             else return true;
         }
 
+        /// <summary>
+        /// Reads what the port holds, up to size bytes; with the timeouts of InitializeTmos this
+        /// returns at once. False when no port is open.
+        /// </summary>
+        private unsafe bool portReadNative(byte[] buf, int size, ref int nread)
+        {
+            int n = 0;
+            bool ret;
+
+            if (!portIsOpenNative()) return false;
+            fixed (byte* p = buf)
+            {
+                ret = ReadFile(fHandle, p, size, out n, IntPtr.Zero);
+            }
+            nread = n;
+            return ret;
+        }
+
+        private unsafe bool portWriteNative(byte[] buf, int size, ref int nwritten)
+        {
+            int n = 0;
+            bool ret;
+
+            if (!portIsOpenNative()) return false;
+            fixed (byte* p = buf)
+            {
+                ret = WriteFile(fHandle, p, size, out n, IntPtr.Zero);
+            }
+            nwritten = n;
+            return ret;
+        }
+
         private bool portOpenNative(string portName)
         {
             SafeFileHandle h;
