@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -86,13 +87,20 @@ namespace p25recv_tuner.Tests
             Form.BeginInvoke((Action)(() => Call(c, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0))));
         }
 
-        /// <summary>Keys typed into the box, each through its KeyPress filter, then Enter.</summary>
+        /// <summary>
+        /// The box selected and cleared with Backspace, then the keys typed, each through its
+        /// KeyPress filter, then Enter.
+        /// </summary>
         public void Type(TextBox tb, string keys, bool enter = true)
         {
             Do(() =>
             {
                 Call(tb, "OnEnter", EventArgs.Empty);
                 tb.SelectAll();
+                KeyPressEventArgs bs = new KeyPressEventArgs('\b');
+                Call(tb, "OnKeyPress", bs);
+                if (!bs.Handled)
+                    tb.SelectedText = "";
                 foreach (char k in keys)
                 {
                     KeyPressEventArgs e = new KeyPressEventArgs(k);
@@ -119,6 +127,14 @@ namespace p25recv_tuner.Tests
             m.Invoke(o, args);
         }
 
+        /// <summary>Every title the form shows from now on.</summary>
+        public List<string> Titles(Form f)
+        {
+            List<string> titles = new List<string>();
+            Do(() => f.TextChanged += (s, e) => titles.Add(f.Text));
+            return titles;
+        }
+
         public bool WaitFor(Func<bool> cond, int ms = 15000)
         {
             Stopwatch sw = Stopwatch.StartNew();
@@ -130,22 +146,33 @@ namespace p25recv_tuner.Tests
             return false;
         }
 
-        /// <summary>Closes the main window as its close box does; true once Application.Run returned.</summary>
+        /// <summary>
+        /// Closes the open dialogs, innermost first, then the main window as its close box does;
+        /// true once Application.Run returned.
+        /// </summary>
         public bool Close()
         {
             if (!ui.IsAlive) return true;
-            Form.BeginInvoke((Action)(() =>
+            for (int i = 0; i < 10; i++)
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f != Form && f.Modal) f.Close();
-                Form.Close();
-            }));
+                Form dialog = Do(() =>
+                {
+                    Form last = null;
+                    foreach (Form f in Application.OpenForms)
+                        if (f != Form && f.Visible) last = f;
+                    return last;
+                });
+                if (dialog == null) break;
+                Do(() => dialog.Close());
+                Thread.Sleep(200);
+            }
+            Form.BeginInvoke((Action)(() => Form.Close()));
             return ui.Join(15000);
         }
 
         public void Dispose()
         {
-            Close();
+            Assert.True(Close(), "the main window did not close");
         }
     }
 
@@ -156,9 +183,16 @@ namespace p25recv_tuner.Tests
         readonly string[] channels;
         Process process;
 
-        public Receiver(params string[] channels)
+        public Receiver(params string[] channels) : this(null, channels)
+        {
+        }
+
+        /// <summary>state: the image and key block it starts with, else its factory settings.</summary>
+        public Receiver(byte[] state, params string[] channels)
         {
             StateFile = Path.Combine(App.Root, "receiver" + Guid.NewGuid().ToString("N") + ".state");
+            if (state != null)
+                File.WriteAllBytes(StateFile, state);
             this.channels = channels;
             Start();
         }
@@ -173,26 +207,36 @@ namespace p25recv_tuner.Tests
 
         public void Start()
         {
-            string args = "\"" + Script() + "\" --state \"" + StateFile + "\" --channels \"\"";
+            string entry = Path.Combine(App.PortDir, "COM3");
+            string args = "-c 'exec python3 \"$0\" \"$@\" > /dev/null' \"" + Script() + "\" --state \"" + StateFile + "\" --channels \"\"";
             foreach (string c in channels)
                 args += " --channel \"" + c + "\"";
-            ProcessStartInfo psi = new ProcessStartInfo("python3", args);
+            ProcessStartInfo psi = new ProcessStartInfo("sh", args);
             psi.UseShellExecute = false;
-            psi.RedirectStandardOutput = true;
             psi.EnvironmentVariables["P25RECV_PORT_DIR"] = App.PortDir;
-            ManualResetEvent up = new ManualResetEvent(false);
             process = Process.Start(psi);
-            // its first line says that the port is published
-            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("receiver on")) up.Set(); };
-            process.BeginOutputReadLine();
-            Assert.True(up.WaitOne(10000), "the receiver stand-in did not start");
+            // up once its port entry leads to its pseudo-terminal
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!File.Exists(entry) && sw.ElapsedMilliseconds < 10000)
+                Thread.Sleep(50);
+            Assert.True(File.Exists(entry), "the receiver stand-in did not start");
         }
 
-        public void Stop()
+        public void Stop(string signal = "TERM")
         {
             if (process == null || process.HasExited) return;
-            Process.Start("kill", "-TERM " + process.Id).WaitForExit();
-            process.WaitForExit(10000);
+            Signal(signal);
+            Signal("CONT");
+            Assert.True(process.WaitForExit(10000), "the receiver stand-in did not stop");
+        }
+
+        /// <summary>STOP freezes it: it takes requests and answers none.</summary>
+        public void Signal(string signal)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("kill", "-" + signal + " " + process.Id);
+            psi.UseShellExecute = false;
+            psi.RedirectStandardError = true;
+            Process.Start(psi).WaitForExit();
         }
 
         /// <summary>The stand-in's image (6172 bytes) then its key block (138 bytes).</summary>
