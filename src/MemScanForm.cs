@@ -168,7 +168,7 @@ namespace p25recv_tuner
             uint frq = parent.getUInt32(parent.dev, 172 + 40 * j + 20);
             // The stored value is divided by 1,000,000 and shown with six decimals, so 851012500
             // displays as 851.012500 MHz.
-            string str = "#" + mem_idx.ToString("D2") + " (" + ((decimal)frq / 1000000).ToString("N6") + " MHz)";
+            string str = "#" + (j + 1).ToString("D2") + " (" + ((decimal)frq / 1000000).ToString("N6") + " MHz)";
 
             return str;
         }

@@ -1129,7 +1129,7 @@ namespace p25recv_tuner
 				// The 16 description bytes are zeroed first so that a shorter text leaves no bytes
 				// from an earlier record.
 				parent.memset(parent.dev, off, 0x00, 16);
-				parent.putStr(parent.dev, off, s.Length, s);
+				parent.putStr(parent.dev, off, Math.Min(s.Length, 16), s);
 			}
 		}
 		
@@ -1393,6 +1393,9 @@ namespace p25recv_tuner
 			decimal minF = (decimal)(parent.minFreq / 1000000);
 			decimal maxF = (decimal)(parent.maxFreq / 1000000);
 			v = parent.str2freq(tb.Text);
+			// An emptied box gets its current value back: 0 would never reach the range below.
+			if (tb.Text == "")
+				v = (decimal)((tb == textBoxStartFreq) ? sfr : efr) / 1000000;
 			// An entry that is too small is multiplied by 10 until it is in range, and one that is
 			// too large is divided by 10. With a 400-470 MHz range, "45" becomes 450.000000.
 			// Overshooting past the other limit snaps to that limit.

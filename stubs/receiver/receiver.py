@@ -153,7 +153,8 @@ class Receiver:
         found = [c for c in here if c.matches(ai) and c.active(now)]
         if found:
             c = found[0]
-            flags = 0x01 | (0x02 if c.control else 0)
+            # found: bit 2 as well, one channel at a frequency
+            flags = 0x01 | (0x02 if c.control else 0) | 0x04
             return now + 0.05, struct.pack(">BBHb", c.ai, flags, c.address, c.level)
         # bit 2: nothing on the air here, so the other air interfaces are skipped
         return now + wait * 0.01, bytes([ai, 0 if here else 0x04])

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -22,6 +23,8 @@ namespace p25recv_tuner.Tests
         public static readonly string PortDir = Path.Combine(Root, "ports");
 
         public p25recvForm Form;
+        /// <summary>Exceptions that reached the UI thread's handler.</summary>
+        public readonly List<Exception> Errors = new List<Exception>();
         readonly Thread ui;
 
         static App()
@@ -36,13 +39,14 @@ namespace p25recv_tuner.Tests
             ManualResetEvent shown = new ManualResetEvent(false);
             ui = new Thread(() =>
             {
+                Application.ThreadException += (s, e) => Errors.Add(e.Exception);
                 Form = new p25recvForm();
                 Form.Shown += (s, e) => shown.Set();
                 Application.Run(Form);
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
-            Assert.True(shown.WaitOne(30000), "main window not shown");
+            Assert.True(shown.WaitOne(30000), "main window not shown " + string.Join("\n", Errors));
         }
 
         public T Do<T>(Func<T> f)
@@ -60,6 +64,26 @@ namespace p25recv_tuner.Tests
         {
             object o = of ?? Form;
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Presses a main window button and waits for its dialog.</summary>
+        public Form Open(string button, string dialog)
+        {
+            Form f = Get<Form>(dialog);
+            Press(Get<CheckBox>(button));
+            Assert.True(WaitFor(() => f.Visible), dialog + " not shown");
+            return f;
+        }
+
+        /// <summary>Connected, with the receiver's parameters and memories read.</summary>
+        public bool Connected()
+        {
+            return WaitFor(() => Form.mem2read == 6);
+        }
+
+        public static string Mhz(decimal mhz)
+        {
+            return mhz.ToString("N6") + " MHz";
         }
 
         public string Text(Control c)
@@ -158,21 +182,33 @@ namespace p25recv_tuner.Tests
                 Form dialog = Do(() =>
                 {
                     Form last = null;
+                    // OpenForms holds the forms of every thread; this window's are on this one
                     foreach (Form f in Application.OpenForms)
-                        if (f != Form && f.Visible) last = f;
+                        if (f != Form && f.Visible && !f.InvokeRequired) last = f;
                     return last;
                 });
                 if (dialog == null) break;
-                Do(() => dialog.Close());
+                // as Close does, without Mono's check that no other dialog is the active window
+                Do(() => dialog.DialogResult = DialogResult.Cancel);
                 Thread.Sleep(200);
             }
             Form.BeginInvoke((Action)(() => Form.Close()));
-            return ui.Join(15000);
+            if (!ui.Join(15000)) return false;
+            // The process would end here; in this one the port's poll timer is stopped instead.
+            Call(Get<ComPort>("comPort"), "timerTimerStop");
+            return true;
         }
 
         public void Dispose()
         {
-            Assert.True(Close(), "the main window did not close");
+            if (!Close())
+            {
+                string open = "?";
+                IAsyncResult r = Form.BeginInvoke((Func<string>)(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.Name + ":" + f.Visible + ":" + f.Modal))));
+                if (r.AsyncWaitHandle.WaitOne(3000)) open = (string)Form.EndInvoke(r);
+                Assert.True(false, "the main window did not close: " + open + " " + string.Join("\n", Errors));
+            }
+            Assert.Empty(Errors);
         }
     }
 

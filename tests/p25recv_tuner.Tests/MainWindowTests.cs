@@ -5,11 +5,6 @@ namespace p25recv_tuner.Tests
 {
     public class MainWindowTests
     {
-        static string Mhz(decimal mhz)
-        {
-            return mhz.ToString("N6") + " MHz";
-        }
-
         [Fact]
         public void StartsNotConnectedAndEachButtonOpensItsDialog()
         {
@@ -86,7 +81,7 @@ namespace p25recv_tuner.Tests
             using (App app = new App())
             {
                 TextBox freq = app.Get<TextBox>("textBoxFreq");
-                Assert.True(app.WaitFor(() => freq.Text == Mhz(400)), app.Text(freq));
+                Assert.True(app.WaitFor(() => freq.Text == App.Mhz(400)), app.Text(freq));
                 Assert.Equal("P25", app.Text(app.Get<TextBox>("textBoxAi")));
                 Assert.Equal("MEM 1", app.Text(app.Get<TextBox>("textBoxMem")));
 
@@ -94,7 +89,7 @@ namespace p25recv_tuner.Tests
                 Assert.True(app.WaitFor(() => freq.Text == "NOT CONNECTED"));
 
                 rx.Start();
-                Assert.True(app.WaitFor(() => freq.Text == Mhz(400)));
+                Assert.True(app.WaitFor(() => freq.Text == App.Mhz(400)));
             }
         }
 

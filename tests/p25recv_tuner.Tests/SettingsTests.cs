@@ -9,19 +9,6 @@ namespace p25recv_tuner.Tests
     {
         const int KEYS = 6172;
 
-        static Form Open(App app, string button, string dialog)
-        {
-            Form f = app.Get<Form>(dialog);
-            app.Press(app.Get<CheckBox>(button));
-            Assert.True(app.WaitFor(() => f.Visible), dialog + " not shown");
-            return f;
-        }
-
-        static bool Connected(App app)
-        {
-            return app.WaitFor(() => app.Form.mem2read == 6);
-        }
-
         [Fact]
         public void ConnectReadsParametersAndMemoriesIntoTheDialogs()
         {
@@ -38,10 +25,13 @@ namespace p25recv_tuner.Tests
             state[m + 17] = 1;
             state[m + 20] = 0x1A; state[m + 21] = 0xD2; state[m + 22] = 0x74; state[m + 23] = 0x80;  // 450.000000 MHz
 
-            using (Receiver rx = new Receiver(state))
             using (App app = new App())
             {
-                Assert.True(Connected(app));
+                // a search range of another band, which the receiver's band replaces
+                ScanForm search = app.Get<ScanForm>("scanForm");
+                app.Do(() => { search.setSFrq(851000000); search.setEFrq(869000000); });
+                using (Receiver rx = new Receiver(state))
+                    Assert.True(app.Connected());
                 smeter rf = app.Get<smeter>("smeterForm");
                 Assert.Equal("7", app.Text(app.Get<TextBox>("textBoxSmeter", rf)));
                 Assert.Equal("-18 dB", app.Text(app.Get<TextBox>("textBoxAtt", rf)));
@@ -56,11 +46,7 @@ namespace p25recv_tuner.Tests
                 Assert.Equal(new[] { "150", (450m).ToString("N6"), "NXDN 9600", "YES", "LAST" },
                     app.Do(() => { ListViewItem i = list.Items[149]; return new[] { i.Text, i.SubItems[1].Text, i.SubItems[2].Text, i.SubItems[3].Text, i.SubItems[4].Text }; }));
 
-                // the search range follows the receiver's band
-                Assert.Equal(400000000u, app.Form.minFreq);
-                Assert.Equal(470000000u, app.Form.maxFreq);
-                ScanForm search = app.Get<ScanForm>("scanForm");
-                Assert.Equal(470000000, app.Do(() => search.getEFrq()));
+                Assert.Equal(new[] { 400000000, 470000000 }, app.Do(() => new[] { search.getSFrq(), search.getEFrq() }));
             }
         }
 
@@ -70,8 +56,8 @@ namespace p25recv_tuner.Tests
             using (Receiver rx = new Receiver())
             using (App app = new App())
             {
-                Assert.True(Connected(app));
-                Form rf = Open(app, "checkBoxRf", "smeterForm");
+                Assert.True(app.Connected());
+                Form rf = app.Open("checkBoxRf", "smeterForm");
                 List<string> titles = app.Titles(rf);
                 TextBox offset = app.Get<TextBox>("textBoxSmeter", rf);
 
@@ -104,8 +90,8 @@ namespace p25recv_tuner.Tests
             using (Receiver rx = new Receiver())
             using (App app = new App())
             {
-                Assert.True(Connected(app));
-                Form auto = Open(app, "checkBoxAutoScan", "autoScanForm");
+                Assert.True(app.Connected());
+                Form auto = app.Open("checkBoxAutoScan", "autoScanForm");
                 List<string> titles = app.Titles(auto);
                 TextBox wait = app.Get<TextBox>("textBoxWT", auto);
                 TextBox hold = app.Get<TextBox>("textBoxHT", auto);
@@ -132,8 +118,8 @@ namespace p25recv_tuner.Tests
             {
                 using (App app = new App())
                 {
-                    Assert.True(Connected(app));
-                    Form keys = Open(app, "checkBoxDecrypt", "decryptForm");
+                    Assert.True(app.Connected());
+                    Form keys = app.Open("checkBoxDecrypt", "decryptForm");
                     List<string> titles = app.Titles(keys);
                     TextBox p25 = app.Get<TextBox>("textBoxP25Key", keys);
                     TextBox dmr = app.Get<TextBox>("textBoxDmr", keys);
@@ -170,12 +156,12 @@ namespace p25recv_tuner.Tests
         {
             using (App app = new App())
             {
-                Form auto = Open(app, "checkBoxAutoScan", "autoScanForm");
+                Form auto = app.Open("checkBoxAutoScan", "autoScanForm");
                 app.Press(app.Get<CheckBox>("checkBoxOk", auto));
                 Assert.True(app.WaitFor(() => auto.Text == "AUTOSCAN (ERROR)"));
                 app.Do(() => auto.Close());
 
-                Form keys = Open(app, "checkBoxDecrypt", "decryptForm");
+                Form keys = app.Open("checkBoxDecrypt", "decryptForm");
                 app.Press(app.Get<CheckBox>("checkBoxStore", keys));
                 Assert.True(app.WaitFor(() => keys.Text == "DECRYPT (ERROR)"));
             }
@@ -187,8 +173,8 @@ namespace p25recv_tuner.Tests
             using (Receiver rx = new Receiver())
             using (App app = new App())
             {
-                Assert.True(Connected(app));
-                Form rf = Open(app, "checkBoxRf", "smeterForm");
+                Assert.True(app.Connected());
+                Form rf = app.Open("checkBoxRf", "smeterForm");
                 rx.Signal("STOP");
                 app.Press(app.Get<CheckBox>("checkBoxSmeterOk", rf));
                 Assert.True(app.WaitFor(() => rf.Text == "RF SETTINGS (STORING)"));
