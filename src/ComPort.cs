@@ -225,7 +225,8 @@ namespace p25recv_tuner
             oThread = new Thread(portMonitor);
             oThread.Start();
             // Spins until the thread has started, so a later Join never meets an unstarted thread.
-            do { } while (oThread.IsAlive == false);
+            // It may have ended already (a device there at once), so IsAlive cannot tell.
+            do { } while ((oThread.ThreadState & ThreadState.Unstarted) != 0);
         }
         public void waitPortMonitor()
         {
@@ -768,7 +769,9 @@ namespace p25recv_tuner
                 ret = portOpenNative(@"\\?\" + portName);
                 if (!ret)
                 {
-                    portName = "";
+                    // null until the new monitor finds a port: a name here would make the next
+                    // tick Join a monitor that is still searching.
+                    portName = null;
                     startPortMonitor();
                     return;
                 }
@@ -785,7 +788,7 @@ namespace p25recv_tuner
                 if (!ret)
                 {
                     portClose();
-                    portName = "";
+                    portName = null;
                     port_found = false;
                     parent.comDisc();
                     startPortMonitor();
@@ -950,6 +953,9 @@ namespace p25recv_tuner
         {
             if (fHandle == null) return;
             CloseHandle(fHandle);
+            // The handle is closed now: its finalizer must not close the number again, when it
+            // may belong to another file.
+            fHandle.SetHandleAsInvalid();
             fHandle = null;
         }
 

@@ -14,8 +14,8 @@ namespace p25recv_tuner.Tests
 {
     /// <summary>
     /// The program as a user runs it: the main window under Application.Run on its own UI thread,
-    /// buttons pressed with the mouse, text typed key by key. The port folder and the registry are
-    /// the test run's own.
+    /// buttons pressed with the mouse, text typed key by key. The port folder is the test run's
+    /// own; the registry is the current user's, as the program's.
     /// </summary>
     public sealed class App : IDisposable
     {
@@ -31,7 +31,6 @@ namespace p25recv_tuner.Tests
         {
             Directory.CreateDirectory(PortDir);
             Environment.SetEnvironmentVariable("P25RECV_PORT_DIR", PortDir);
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
         }
 
         public App()
@@ -135,11 +134,6 @@ namespace p25recv_tuner.Tests
                 if (enter)
                     Call(tb, "OnKeyPress", new KeyPressEventArgs('\r'));
             });
-        }
-
-        public void Leave(Control c)
-        {
-            Do(() => Call(c, "OnLeave", EventArgs.Empty));
         }
 
         public static void Call(object o, string method, params object[] args)
