@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -13,7 +14,7 @@ using Xunit;
 namespace p25recv_tuner.Tests
 {
     /// <summary>
-    /// The program as a user runs it: the main window under Application.Run on its own UI thread,
+    /// The program as a user runs it: the main window under Application.Run on the UI thread,
     /// buttons pressed with the mouse, text typed key by key. The port folder is the test run's
     /// own; the registry is the current user's, as the program's.
     /// </summary>
@@ -22,40 +23,86 @@ namespace p25recv_tuner.Tests
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "p25recv_tests_" + Process.GetCurrentProcess().Id);
         public static readonly string PortDir = Path.Combine(Root, "ports");
 
+        // Every test's main window runs on this one UI thread, one after the other. Mono's X11
+        // driver reads its one display connection from every UI thread, and sends a quit message
+        // that has no window left to the thread that started the driver: UI threads of their own
+        // would block one another, and a loop left running could not be ended.
+        static readonly BlockingCollection<Action> runs = new BlockingCollection<Action>();
+        // reaches the UI thread whether or not a window of the test is left
+        static Control marshal;
+        static readonly ManualResetEvent ready = new ManualResetEvent(false);
+        static App current;
+        static bool stuck;
+
         public p25recvForm Form;
         /// <summary>Exceptions that reached the UI thread's handler.</summary>
         public readonly List<Exception> Errors = new List<Exception>();
-        readonly Thread ui;
+        ApplicationContext context;
+        readonly ManualResetEvent ended = new ManualResetEvent(false);
 
         static App()
         {
             Directory.CreateDirectory(PortDir);
             Environment.SetEnvironmentVariable("P25RECV_PORT_DIR", PortDir);
+            Thread ui = new Thread(() =>
+            {
+                Application.ThreadException += (s, e) => current.Errors.Add(e.Exception);
+                marshal = new Control();
+                marshal.CreateControl();
+                ready.Set();
+                foreach (Action run in runs.GetConsumingEnumerable())
+                    run();
+            });
+            // the test host ends even if a loop could not be ended
+            ui.IsBackground = true;
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
         }
 
         public App()
         {
+            ready.WaitOne();
+            Assert.False(stuck, "the UI thread is still held by an earlier test's window");
+            current = this;
             ManualResetEvent shown = new ManualResetEvent(false);
-            ui = new Thread(() =>
+            runs.Add(() =>
             {
-                Application.ThreadException += (s, e) => Errors.Add(e.Exception);
-                Form = new p25recvForm();
-                Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
+                try
+                {
+                    Form = new p25recvForm();
+                    Form.Shown += (s, e) => shown.Set();
+                    // as Application.Run(Form) does, with the context kept for Close
+                    context = new ApplicationContext(Form);
+                    Application.Run(context);
+                }
+                catch (Exception e)
+                {
+                    Errors.Add(e);
+                }
+                finally
+                {
+                    ended.Set();
+                }
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            Assert.True(shown.WaitOne(30000), "main window not shown " + string.Join("\n", Errors));
+            if (WaitHandle.WaitAny(new WaitHandle[] { shown, ended }, 30000) != 0)
+            {
+                Close();
+                Assert.True(false, "main window not shown " + string.Join("\n", Errors));
+            }
         }
 
+        /// <summary>f on the UI thread; it fails, instead of waiting for ever, once the window's loop has ended.</summary>
         public T Do<T>(Func<T> f)
         {
-            return (T)Form.Invoke(f);
+            IAsyncResult r = marshal.BeginInvoke(f);
+            if (WaitHandle.WaitAny(new WaitHandle[] { r.AsyncWaitHandle, ended }) != 0 && !r.IsCompleted)
+                throw new InvalidOperationException("Application.Run has returned");
+            return (T)marshal.EndInvoke(r);
         }
 
         public void Do(Action a)
         {
-            Form.Invoke(a);
+            Do<object>(() => { a(); return null; });
         }
 
         /// <summary>A private field of the main window, or of another object.</summary>
@@ -97,7 +144,7 @@ namespace p25recv_tuner.Tests
         public void Press(Control c)
         {
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
-            Form.BeginInvoke((Action)(() =>
+            marshal.BeginInvoke((Action)(() =>
             {
                 Call(c, "OnMouseDown", e);
                 Call(c, "OnClick", EventArgs.Empty);
@@ -107,7 +154,7 @@ namespace p25recv_tuner.Tests
 
         public void DoubleClick(Control c)
         {
-            Form.BeginInvoke((Action)(() => Call(c, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0))));
+            marshal.BeginInvoke((Action)(() => Call(c, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0))));
         }
 
         /// <summary>
@@ -165,43 +212,59 @@ namespace p25recv_tuner.Tests
         }
 
         /// <summary>
+        /// Closes a dialog as its close box does and waits until its ShowDialog has returned.
+        /// </summary>
+        public void CloseDialog(Form dialog)
+        {
+            Do(() => dialog.Close());
+            Assert.True(WaitFor(() => !dialog.Modal && !dialog.Visible), dialog.Name + " did not close");
+        }
+
+        /// <summary>
         /// Closes the open dialogs, innermost first, then the main window as its close box does;
-        /// true once Application.Run returned.
+        /// true once Application.Run returned. Else its loop is ended from the UI thread, so that
+        /// the next test has the thread.
         /// </summary>
         public bool Close()
         {
-            if (!ui.IsAlive) return true;
-            for (int i = 0; i < 10; i++)
+            if (ended.WaitOne(0)) return true;
+            // Mono runs invoked calls inside the running loop's GetMessage, and a dialog's modal
+            // loop ends only when GetMessage next returns to it. The main window is closed once
+            // every ShowDialog has returned: closed inside a dialog's loop, Mono posts no quit
+            // message for it (not the loop's own context), and Application.Run never returns.
+            Form[] dialogs = typeof(p25recvForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Where(f => typeof(Form).IsAssignableFrom(f.FieldType)).Select(f => (Form)f.GetValue(Form)).Where(d => d != null).ToArray();
+            WaitFor(() =>
             {
-                Form dialog = Do(() =>
+                // ShowDialog disables the windows below it; as Close does, without Mono's check
+                // that no other dialog is the active window
+                Form open = dialogs.FirstOrDefault(d => d.Modal && d.Enabled);
+                if (open != null) open.DialogResult = DialogResult.Cancel;
+                return !dialogs.Any(d => d.Modal);
+            });
+            marshal.BeginInvoke((Action)(() => Form.Close()));
+            bool closed = ended.WaitOne(15000);
+            // Else the loop is ended as Application.ExitThread does; with no main form its quit
+            // message goes to the driver's thread, this one. A dialog's loop takes one more turn.
+            for (int i = 0; i < 3 && !ended.WaitOne(0); i++)
+            {
+                marshal.BeginInvoke((Action)(() =>
                 {
-                    Form last = null;
-                    // OpenForms holds the forms of every thread; this window's are on this one
-                    foreach (Form f in Application.OpenForms)
-                        if (f != Form && f.Visible && !f.InvokeRequired) last = f;
-                    return last;
-                });
-                if (dialog == null) break;
-                // as Close does, without Mono's check that no other dialog is the active window
-                Do(() => dialog.DialogResult = DialogResult.Cancel);
-                Thread.Sleep(200);
+                    context.MainForm = null;
+                    Application.ExitThread();
+                }));
+                ended.WaitOne(5000);
             }
-            Form.BeginInvoke((Action)(() => Form.Close()));
-            if (!ui.Join(15000)) return false;
+            stuck = !ended.WaitOne(0);
             // The process would end here; in this one the port's poll timer is stopped instead.
-            Call(Get<ComPort>("comPort"), "timerTimerStop");
-            return true;
+            ComPort port = Get<ComPort>("comPort");
+            if (port != null) Call(port, "timerTimerStop");
+            return closed;
         }
 
         public void Dispose()
         {
-            if (!Close())
-            {
-                string open = "?";
-                IAsyncResult r = Form.BeginInvoke((Func<string>)(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.Name + ":" + f.Visible + ":" + f.Modal))));
-                if (r.AsyncWaitHandle.WaitOne(3000)) open = (string)Form.EndInvoke(r);
-                Assert.True(false, "the main window did not close: " + open + " " + string.Join("\n", Errors));
-            }
+            Assert.True(Close(), "Application.Run did not return when the main window closed " + string.Join("\n", Errors));
             Assert.Empty(Errors);
         }
     }
@@ -249,6 +312,7 @@ namespace p25recv_tuner.Tests
             Stopwatch sw = Stopwatch.StartNew();
             while (!File.Exists(entry) && sw.ElapsedMilliseconds < 10000)
                 Thread.Sleep(50);
+            if (!File.Exists(entry)) Stop("KILL");
             Assert.True(File.Exists(entry), "the receiver stand-in did not start");
         }
 

@@ -25,8 +25,7 @@ namespace p25recv_tuner.Tests
                     app.Press(app.Get<CheckBox>(buttons[i, 0]));
                     Assert.True(app.WaitFor(() => dialog.Visible), buttons[i, 1] + " not shown");
                     Assert.Equal(buttons[i, 2], app.Text(dialog));
-                    app.Do(() => dialog.Close());
-                    Assert.True(app.WaitFor(() => !dialog.Visible));
+                    app.CloseDialog(dialog);
                 }
             }
         }

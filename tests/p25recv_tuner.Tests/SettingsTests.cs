@@ -159,7 +159,7 @@ namespace p25recv_tuner.Tests
                 Form auto = app.Open("checkBoxAutoScan", "autoScanForm");
                 app.Press(app.Get<CheckBox>("checkBoxOk", auto));
                 Assert.True(app.WaitFor(() => auto.Text == "AUTOSCAN (ERROR)"));
-                app.Do(() => auto.Close());
+                app.CloseDialog(auto);
 
                 Form keys = app.Open("checkBoxDecrypt", "decryptForm");
                 app.Press(app.Get<CheckBox>("checkBoxStore", keys));
