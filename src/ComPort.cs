@@ -190,9 +190,9 @@ namespace p25recv_tuner
             try
             {
                 ManagementObjectCollection col = null;
-                ManagementObjectSearcher ms = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity WHERE Name like 'Silicon Labs CP210x%'");
-
-                col = ms.Get();
+                // The searcher and its result hold WMI objects until they are disposed.
+                using (ManagementObjectSearcher ms = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity WHERE Name like 'Silicon Labs CP210x%'"))
+                using (col = ms.Get())
                 if (col.Count == 0)
                 {
                     return null;

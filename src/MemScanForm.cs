@@ -388,6 +388,7 @@ namespace p25recv_tuner
                     {
                         textBoxComment.Text = "NOT CONNECTED";
                         checkBoxOk.Text = "START";
+                        parent.state = 0;
                         scanning = false;
                     }
                 }
@@ -540,7 +541,7 @@ namespace p25recv_tuner
             timerScanStop();
 
             // Scanning is cleared first and set again only when the next channel is selected. On
-            // result 1 or 2 the scan ends with the timer stopped.
+            // result 1 or 2 the scan ends with the timer stopped and parent.state back at 0.
             scanning = false;
 
             byte r = newScan();
@@ -560,12 +561,16 @@ namespace p25recv_tuner
                 textBoxComment.Text = "NO SCAN LOCK";
 
                 checkBoxOk.Text = "START";
+
+                parent.state = 0;
             }
             else if (r == 2) // device not connected
             {
                 textBoxComment.Text = "NOT CONNECTED";
 
                 checkBoxOk.Text = "START";
+
+                parent.state = 0;
             }
         }
     }

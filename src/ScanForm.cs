@@ -1003,11 +1003,12 @@ namespace p25recv_tuner
 				else if (aiss == "NXDN 9600") aic = 6;
 				else aic = 100;
 				// A duplicate is a row with the same frequency in Hz, the same air interface code
-				// and the same text before the first comma, which is the address. Signal level and
-				// flags are ignored. Unknown labels map to 100, which never matches a device code.
-				cc = comm.Substring(0, comm.IndexOf(","));
+				// and the same text before the first comma (all of it without one), which is the
+				// address. Signal level and flags are ignored. Unknown labels map to 100, which
+				// never matches a device code.
+				cc = comm.Split(',')[0];
 				tc = listViewMem.Items[i].SubItems[3].Text;
-				tc = tc.Substring(0, tc.IndexOf(","));
+				tc = tc.Split(',')[0];
 				if (((int)df == freq) && (ai == aic) && (tc == cc)) return;
 			}
 			

@@ -25,7 +25,8 @@ namespace p25recv_tuner
                                                       [0] air interface, [1] flags (bit 0 found,
                                                       bit 1 CC/BS, bit 2 skip the other air
                                                       interfaces here), [2..3] address, [4] level
-                                                      dBm (signed); only [0..1] when not found
+                                                      dBm (signed, optional); only [0..1] when not
+                                                      found
         8    [0..3] frequency Hz, [4] air interface   status, as 0
         ***********************************************************************/
         const byte CMD_STATUS = 0;

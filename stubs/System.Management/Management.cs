@@ -25,7 +25,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         readonly List<ManagementObject> objects;
 
@@ -43,9 +43,14 @@ namespace System.Management
         {
             return objects.GetEnumerator();
         }
+
+        // nothing to release here: no WMI objects behind it
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         readonly string query;
 
@@ -73,6 +78,10 @@ namespace System.Management
                 }
             }
             return new ManagementObjectCollection(list);
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

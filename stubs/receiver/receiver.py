@@ -12,7 +12,8 @@ Simulated on-air channels decide what a search finds and whether a signal is rec
 line in a channels file (default: channels.txt beside this script) or per --channel:
     frequency MHz, air interface code, address, level dBm[, cc|bs][, on/period seconds]
 cc (P25) or bs (DMR) marks a control channel or base station. With on/period the channel sends
-for `on` seconds at the start of every `period`; without it, all the time.
+for `on` seconds at the start of every `period`; without it, all the time. An empty level leaves
+the level byte out of the search reply.
 
 Stop it with Ctrl-C or SIGTERM: it removes its port entry and hangs up, as when the receiver is
 unplugged.
@@ -88,7 +89,7 @@ class Channel:
         self.freq = int(round(float(f[0]) * 1000000))
         self.ai = int(f[1], 0)
         self.address = int(f[2], 0)
-        self.level = int(f[3])
+        self.level = int(f[3]) if f[3] else None
         self.control = len(f) > 4 and f[4].lower() in ("cc", "bs")
         self.on, self.period = (float(x) for x in f[5].split("/")) if len(f) > 5 and f[5] else (1, 1)
 
@@ -155,7 +156,8 @@ class Receiver:
             c = found[0]
             # found: bit 2 as well, one channel at a frequency
             flags = 0x01 | (0x02 if c.control else 0) | 0x04
-            return now + 0.05, struct.pack(">BBHb", c.ai, flags, c.address, c.level)
+            level = b"" if c.level is None else struct.pack(">b", c.level)
+            return now + 0.05, struct.pack(">BBH", c.ai, flags, c.address) + level
         # bit 2: nothing on the air here, so the other air interfaces are skipped
         return now + wait * 0.01, bytes([ai, 0 if here else 0x04])
 

@@ -129,11 +129,35 @@ namespace p25recv_tuner.Tests
             using (App app = new App())
             {
                 Assert.True(app.Connected());
+                TextBox freq = app.Get<TextBox>("textBoxFreq");
                 rx.Stop();
-                Assert.True(app.WaitFor(() => app.Get<TextBox>("textBoxFreq").Text == "NOT CONNECTED"));
+                Assert.True(app.WaitFor(() => freq.Text == "NOT CONNECTED"));
                 Form scan = app.Open("checkBoxMemScan", "memScanForm");
-                app.Press(app.Get<CheckBox>("checkBoxOk", scan));
-                Assert.True(app.WaitFor(() => app.Get<TextBox>("textBoxComment", scan).Text == "NOT CONNECTED"));
+                TextBox shown = app.Get<TextBox>("textBoxComment", scan);
+                CheckBox start = app.Get<CheckBox>("checkBoxOk", scan);
+                app.Press(start);
+                Assert.True(app.WaitFor(() => shown.Text == "NOT CONNECTED"));
+
+                // the receiver goes away while the scan waits on a memory
+                rx.Start();
+                Assert.True(app.WaitFor(() => freq.Text != "NOT CONNECTED"));
+                app.Press(start);
+                Assert.True(app.WaitFor(() => shown.Text.StartsWith("#04") && app.Form.state == 1));
+                rx.Stop();
+                Assert.True(app.WaitFor(() => shown.Text == "NOT CONNECTED"));
+                Assert.Equal(0, app.Form.state);
+
+                // and with a long wait, then SKIP
+                rx.Start();
+                Assert.True(app.WaitFor(() => freq.Text != "NOT CONNECTED"));
+                app.Type(app.Get<TextBox>("textBoxWT", scan), "60000");
+                app.Press(start);
+                Assert.True(app.WaitFor(() => shown.Text.StartsWith("#04") && app.Form.state == 1));
+                rx.Stop();
+                Assert.True(app.WaitFor(() => freq.Text == "NOT CONNECTED"));
+                app.Press(app.Get<CheckBox>("checkBoxSkip", scan));
+                Assert.True(app.WaitFor(() => shown.Text == "NOT CONNECTED"));
+                Assert.Equal(0, app.Form.state);
             }
         }
     }

@@ -11,6 +11,8 @@ namespace p25recv_tuner.Tests
     {
         const string CC = "450.012500,0,0x1A5,-72,cc";
         const string BS = "450.037500,1,1201,-85,bs";
+        // a reply with no level byte
+        const string NoLevel = "450.050000,0,0x2C1,";
 
         static Form OpenSearch(App app, string from, string to)
         {
@@ -31,7 +33,7 @@ namespace p25recv_tuner.Tests
         [Fact]
         public void SearchListsTheChannelsOnTheAirAndStoresThemInTheMemories()
         {
-            using (Receiver rx = new Receiver(CC, BS))
+            using (Receiver rx = new Receiver(CC, BS, NoLevel))
             {
                 using (App app = new App())
                 {
@@ -41,10 +43,11 @@ namespace p25recv_tuner.Tests
                     app.Press(app.Get<CheckBox>("checkBoxDmr", search));
                     app.Press(app.Get<CheckBox>("checkBoxScan", search));
 
-                    Assert.True(app.WaitFor(() => progress.Text == "DONE! (FOUND 2 CHANNELS)", 20000), app.Text(progress));
+                    Assert.True(app.WaitFor(() => progress.Text == "DONE! (FOUND 3 CHANNELS)", 20000), app.Text(progress));
                     Assert.Equal(new[] {
                         new[] { "1", (450.0125m).ToString("N6"), "P25", "1A5,-72 dBm,CC" },
-                        new[] { "2", (450.0375m).ToString("N6"), "DMR", "1201,-85 dBm,BS" } }, Rows(app, search));
+                        new[] { "2", (450.0375m).ToString("N6"), "DMR", "1201,-85 dBm,BS" },
+                        new[] { "3", (450.05m).ToString("N6"), "P25", "2C1" } }, Rows(app, search));
                     // the frequency in use before the search
                     Assert.True(app.WaitFor(() => app.Get<TextBox>("textBoxFreq").Text == App.Mhz(400)));
 
