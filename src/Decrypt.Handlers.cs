@@ -1,5 +1,3 @@
-using System;
-
 namespace p25recv_tuner {
     using System;
     using System.Drawing;
