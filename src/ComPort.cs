@@ -128,7 +128,7 @@ namespace p25recv_tuner
             tmrTimersTimer.Elapsed += new ElapsedEventHandler(tmrTimersTimer_Elapsed);
             // Elapsed is marshalled onto the form's thread, so comConn, comDisc and comDataRdy run
             // there and ticks run one at a time.
-            tmrTimersTimer.SynchronizingObject = (ISynchronizeInvoke)p;
+            tmrTimersTimer.SynchronizingObject = p;
             portInitNative();
             portName = null;
             // clean() starts the monitor thread and the timer, so it must come after the buffers,
@@ -995,13 +995,7 @@ namespace p25recv_tuner
         }
         private bool GetCommModemStatusNative(ref int modemStat)
         {
-            bool ret;
-            int v = 0;
-
-
-            ret = GetCommModemStatus(fHandle, ref v);
-            modemStat = v;
-            return ret;
+            return GetCommModemStatus(fHandle, ref modemStat);
         }
     }
 }

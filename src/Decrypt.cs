@@ -292,7 +292,7 @@ namespace p25recv_tuner
             // SynchronizingObject makes the timer raise Elapsed on this form's UI thread, so the
             // handler can touch the text boxes directly. Without it, Elapsed would run on a
             // thread-pool thread and control access would cross threads.
-            clrTimer.SynchronizingObject = (ISynchronizeInvoke)this;
+            clrTimer.SynchronizingObject = this;
             // 2000 ms gives a two-second period. The timer is only created and configured here,
             // never started, because a new System.Timers.Timer has Enabled false. AutoReset
             // defaults to true, so once started it keeps firing every two seconds until stopped.

@@ -181,14 +181,14 @@ namespace p25recv_tuner
 			// mainColor at or below 127.
 			Pen shinePen2 = new Pen(Color.FromArgb(mainColor.R * 2, mainColor.G * 2, mainColor.B * 2));
 			
-			panelMainGraphics.DrawLine(shadowPen1,0,0,0,(int)p.Height - 1);
-			panelMainGraphics.DrawLine(shadowPen2,1,1,1,(int)p.Height - 2);
-			panelMainGraphics.DrawLine(shadowPen1,0,0,(int)(p.Width - 1),0);
-			panelMainGraphics.DrawLine(shadowPen2,1,1,(int)(p.Width - 2),1);
-			panelMainGraphics.DrawLine(shinePen,(int)p.Width - 1,0,(int)(p.Width - 1),(int)p.Height - 1);
-			panelMainGraphics.DrawLine(shinePen2,(int)p.Width - 2,1,(int)(p.Width - 2),(int)(p.Height - 2));
-			panelMainGraphics.DrawLine(shinePen,0,(int)(p.Height - 1),(int)(p.Width - 1),(int)(p.Height - 1));
-			panelMainGraphics.DrawLine(shinePen2,1,(int)(p.Height - 2),(int)(p.Width - 2),(int)(p.Height - 2));
+			panelMainGraphics.DrawLine(shadowPen1,0,0,0,p.Height - 1);
+			panelMainGraphics.DrawLine(shadowPen2,1,1,1,p.Height - 2);
+			panelMainGraphics.DrawLine(shadowPen1,0,0,p.Width - 1,0);
+			panelMainGraphics.DrawLine(shadowPen2,1,1,p.Width - 2,1);
+			panelMainGraphics.DrawLine(shinePen,p.Width - 1,0,p.Width - 1,p.Height - 1);
+			panelMainGraphics.DrawLine(shinePen2,p.Width - 2,1,p.Width - 2,p.Height - 2);
+			panelMainGraphics.DrawLine(shinePen,0,p.Height - 1,p.Width - 1,p.Height - 1);
+			panelMainGraphics.DrawLine(shinePen2,1,p.Height - 2,p.Width - 2,p.Height - 2);
 		}
 		
 		// form painter
@@ -240,7 +240,7 @@ namespace p25recv_tuner
 			if(c.Checked)
 			{
 				// The checked caption is shifted one pixel right and down to look pressed.
-				cg.DrawString(c.Text, font, textBrush, ((float)(c.Width - size.Width) / (float)2) + 2, ((float)(c.Height - size.Height) / (float)2) + 1);
+				cg.DrawString(c.Text, font, textBrush, (c.Width - size.Width) / 2 + 2, (c.Height - size.Height) / 2 + 1);
 				
 				// shade
 				cg.DrawLine(new Pen(Color.FromArgb(mainColor.R / 2, mainColor.G / 2, mainColor.B / 2)),1,1,1, c.Height - 1);
@@ -254,7 +254,7 @@ namespace p25recv_tuner
 			}
 			else
 			{
-				cg.DrawString(c.Text, font, textBrush, ((float)(c.Width - size.Width) / (float)2) + 1, ((float)(c.Height - size.Height) / (float)2) + 0);
+				cg.DrawString(c.Text, font, textBrush, (c.Width - size.Width) / 2 + 1, (c.Height - size.Height) / 2 + 0);
 				
 				// shade
 				cg.DrawLine(new Pen(Color.FromArgb(mainColor.R * 2, mainColor.G * 2, mainColor.B * 2)),1,1,1, c.Height - 1);

@@ -289,7 +289,7 @@ namespace p25recv_tuner {
 				// the frequency in Hz is the 32-bit value at byte 20. For example, channel 3 (i =
 				// 2) starts at 252, so its frequency is read from 272. A stored 851012500 shows as
 				// 851.012500.
-				decimal freq = (decimal)(parent.getUInt32(parent.dev, p + i*40 + 20)) / (decimal)1000000;
+				decimal freq = (decimal)parent.getUInt32(parent.dev, p + i*40 + 20) / 1000000;
 				lvi.SubItems.Add(freq.ToString("N6"));
 				// Codes 0–6 map to the names below. Any other value shows as "???" instead of
 				// failing.
@@ -328,7 +328,7 @@ namespace p25recv_tuner {
 		public void setItem(int num) {
 			int p = 172 + num*40;
 			ListViewItem lvi = listViewMem.Items[num];
-			decimal freq = (decimal)(parent.getUInt32(parent.dev, p + 20)) / (decimal)1000000;
+			decimal freq = (decimal)parent.getUInt32(parent.dev, p + 20) / 1000000;
 			lvi.SubItems[1].Text = freq.ToString("N6");
 			byte aif = parent.dev[p + 16];
 			if(aif == 0) {
@@ -362,7 +362,7 @@ namespace p25recv_tuner {
 		/// </summary>
 		public void setItem(byte[] data, int idx, int num, int freq, byte aif, byte scan, string str) {
 			ListViewItem lvi = listViewMem.Items[num];
-			decimal f = (decimal)freq / (decimal)1000000;
+			decimal f = (decimal)freq / 1000000;
 			lvi.SubItems[1].Text = f.ToString("N6");
 			if(aif == 0) {
 				lvi.SubItems[2].Text = "P25";

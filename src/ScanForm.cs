@@ -809,7 +809,7 @@ namespace p25recv_tuner
 		{
 			Graphics gr = e.Graphics;
 			Form p = (System.Windows.Forms.Form)sender;
-			Rectangle r = ((System.Windows.Forms.Control)p).ClientRectangle;
+			Rectangle r = p.ClientRectangle;
 			
 			gr.FillRectangle(new SolidBrush(mainColor), p.ClientRectangle);
 			// Upper Left D
@@ -1144,7 +1144,7 @@ namespace p25recv_tuner
 			if (cefr == csfr)
 				prc = 100;
 			else
-				prc = (int)Math.Round(num / (decimal)(cefr - csfr) * 100);
+				prc = (int)Math.Round(num / (cefr - csfr) * 100);
 			// The last step shows 100% even when it does not land exactly on the end frequency.
 			if ((curf + cstep) > cefr)
 				prc = 100;

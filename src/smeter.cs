@@ -41,11 +41,7 @@ namespace p25recv_tuner
         //main funcs
         public void setData(byte[] data) {
             // Byte 26 holds the noise floor as a signed byte, so 246 reads as -10.
-            byte ns = data[26];
-
-            SByte sn = (System.SByte)ns;
-            int nsi = sn;
-            nf = nsi;
+            nf = (sbyte)data[26];
 
             offset = data[1];
             att = data[3];
@@ -62,12 +58,9 @@ namespace p25recv_tuner
         }
 
         public void getData() {
-            SByte sn = (System.SByte)nf;
             // This reverses setData, so -10 is written back as 246. nfValidate keeps nf within
             // -127..127, so the cast loses nothing.
-            byte ns = (byte)sn;
-
-            parent.dev[26] = ns;
+            parent.dev[26] = (byte)nf;
             parent.dev[1] = offset;
             parent.dev[3] = att;
         }
@@ -115,10 +108,7 @@ namespace p25recv_tuner
         }
 
         private bool isMod() {
-            SByte sn = (System.SByte)nf;
-            byte ns = (byte)sn;
-
-            if (parent.dev[26] != ns) return true;
+            if (parent.dev[26] != (byte)nf) return true;
             if (parent.dev[1] != offset) return true;
             if (parent.dev[3] != att) return true;
             return false;
