@@ -290,8 +290,8 @@ namespace p25recv_tuner
 
         void clean()
         {
-            rx_esc_state = 0;
-            rx_state = 0;
+            rx_esc_state = (byte)rx_esc_s.BCSP_ESCSTATE_NOESC;
+            rx_state = (byte)rx_s.BCSP_W4_PKT_DELIMITER;
             rx_count = 0;
             ofs = 0;
             startPortMonitor();
@@ -411,11 +411,11 @@ namespace p25recv_tuner
         {
             switch (rx_esc_state)
             {
-                case (0):
+                case (byte)rx_esc_s.BCSP_ESCSTATE_NOESC:
                     switch (b)
                     {
                         case (0xdb):
-                            rx_esc_state = 1;
+                            rx_esc_state = (byte)rx_esc_s.BCSP_ESCSTATE_ESC;
                             break;
 
                         default:
@@ -429,7 +429,7 @@ namespace p25recv_tuner
                     }
                     break;
                 
-                case (1):
+                case (byte)rx_esc_s.BCSP_ESCSTATE_ESC:
                     switch (b)
                     {
                         case (0xdc):
@@ -437,7 +437,7 @@ namespace p25recv_tuner
                                 unslip[ofs++] = (0xc0);
 
                                 if (rx_state != (byte)rx_s.BCSP_W4_CRC) crc_update(ref message_crc, 0xC0);
-                                rx_esc_state = 0;
+                                rx_esc_state = (byte)rx_esc_s.BCSP_ESCSTATE_NOESC;
                                 rx_count--;
                             }
                             break;
@@ -447,7 +447,7 @@ namespace p25recv_tuner
                                 unslip[ofs++] = (0xdb);
 
                                 if (rx_state != (byte)rx_s.BCSP_W4_CRC) crc_update(ref message_crc, 0xdb);
-                                rx_esc_state = 0;
+                                rx_esc_state = (byte)rx_esc_s.BCSP_ESCSTATE_NOESC;
                                 rx_count--;
                             }
                             break;
@@ -737,7 +737,7 @@ namespace p25recv_tuner
 
                                     // Clears any escape left over from an aborted frame before the
                                     // CRC restarts.
-                                    rx_esc_state = 0;
+                                    rx_esc_state = (byte)rx_esc_s.BCSP_ESCSTATE_NOESC;
                                     message_crc = (0xffff); // INITIAL_CRC
 
                                     /* Rerun with the same byte -- it is the first header byte */
@@ -986,7 +986,7 @@ namespace p25recv_tuner
             // ReadIntervalTimeout MAXDWORD with both read totals 0 makes ReadFile return at once
             // with whatever is buffered, even nothing. Zero write values mean writes have no
             // timeout.
-            ct.ReadIntervalTimeout = -1;
+            ct.ReadIntervalTimeout = MAXDWORD;
             ct.ReadTotalTimeoutConstant = ct.ReadTotalTimeoutMultiplier = 0;
             ct.WriteTotalTimeoutConstant = ct.WriteTotalTimeoutMultiplier = 0;
 

@@ -73,15 +73,15 @@ namespace p25recv_tuner
 
             int j;
 
-            for (j = 0; j < 150; j++)
+            for (j = 0; j < p25recvForm.MEM_NUM; j++)
             {
-                chk = parent.dev[172 + 40 * mem_idx + 17];
+                chk = parent.dev[p25recvForm.PARAMS_SIZE + 40 * mem_idx + 17];
                 if (chk == 1)
                 {
-                    frq = parent.getUInt32(parent.dev, 172 + 40 * mem_idx + 20);
+                    frq = parent.getUInt32(parent.dev, p25recvForm.PARAMS_SIZE + 40 * mem_idx + 20);
 
                     mem_idx++;
-                    if (mem_idx < 150)
+                    if (mem_idx < p25recvForm.MEM_NUM)
                         break;
                     else
                     {
@@ -93,7 +93,7 @@ namespace p25recv_tuner
                 {
                     mem_idx++;
 
-                    if (mem_idx >= 150) { mem_idx = 0; }
+                    if (mem_idx >= p25recvForm.MEM_NUM) { mem_idx = 0; }
                 }
             }
 
@@ -113,15 +113,15 @@ namespace p25recv_tuner
             // flag byte of 1 at offset 17 marks it as used. The walk leaves mem_idx one past the
             // slot it returns and wraps to 0 after slot 149. For example, starting at 148 with 148
             // and 149 empty and 0 used, it returns 0 and leaves mem_idx at 1.
-            for (j = 0; j < 150; j++)
+            for (j = 0; j < p25recvForm.MEM_NUM; j++)
             {
-                chk = parent.dev[172 + 40 * mem_idx + 17];
+                chk = parent.dev[p25recvForm.PARAMS_SIZE + 40 * mem_idx + 17];
                 if (chk == 1)
                 {
                     ch = (byte)(mem_idx);
 
                     mem_idx++;
-                    if (mem_idx < 150)
+                    if (mem_idx < p25recvForm.MEM_NUM)
                         break;
                     else
                     {
@@ -133,7 +133,7 @@ namespace p25recv_tuner
                 {
                     mem_idx++;
 
-                    if (mem_idx >= 150) { mem_idx = 0; }
+                    if (mem_idx >= p25recvForm.MEM_NUM) { mem_idx = 0; }
                 }
             }
 
@@ -164,8 +164,8 @@ namespace p25recv_tuner
         {
             // mem_idx already points past the selected slot, so the slot just tuned is one back,
             // with wraparound: if slot 149 was selected, mem_idx is 0 and j is 149.
-            int j = (mem_idx == 0) ? 149 : mem_idx - 1;
-            uint frq = parent.getUInt32(parent.dev, 172 + 40 * j + 20);
+            int j = (mem_idx == 0) ? p25recvForm.MEM_NUM - 1 : mem_idx - 1;
+            uint frq = parent.getUInt32(parent.dev, p25recvForm.PARAMS_SIZE + 40 * j + 20);
             // The stored value is divided by 1,000,000 and shown with six decimals, so 851012500
             // displays as 851.012500 MHz.
             string str = "#" + (j + 1).ToString("D2") + " (" + ((decimal)frq / 1000000).ToString("N6") + " MHz)";

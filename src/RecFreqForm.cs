@@ -280,9 +280,9 @@ namespace p25recv_tuner {
 		/// </summary>
 		public void setItems() {
 			ListViewItem lvi;
-			int p = 172;
+			int p = p25recvForm.PARAMS_SIZE;
 			listViewMem.Items.Clear();
-			for(int i = 0; i < 150; i ++) {
+			for(int i = 0; i < p25recvForm.MEM_NUM; i ++) {
 				lvi = listViewMem.Items.Add((i+1).ToString());
 				// Each channel is a 40-byte record starting at offset 172. The comment text is
 				// bytes 0–15, the air-interface code is byte 16, the lockout flag is byte 17, and
@@ -326,7 +326,7 @@ namespace p25recv_tuner {
 		/// offset and decoding are the same as in setItems.
 		/// </summary>
 		public void setItem(int num) {
-			int p = 172 + num*40;
+			int p = p25recvForm.PARAMS_SIZE + num*40;
 			ListViewItem lvi = listViewMem.Items[num];
 			decimal freq = (decimal)parent.getUInt32(parent.dev, p + 20) / 1000000;
 			lvi.SubItems[1].Text = freq.ToString("N6");

@@ -989,7 +989,7 @@ namespace p25recv_tuner
 			
 			// The list is capped at 150 channels. This matches the 1-150 range accepted when a
 			// number is edited.
-			if (num_items >= 150) return;
+			if (num_items >= p25recvForm.MEM_NUM) return;
 			// Check if already exist in list
 			for (int i = 0; i < listViewMem.Items.Count; i++)
 			{
@@ -1078,7 +1078,7 @@ namespace p25recv_tuner
 			// Each channel record takes 40 bytes starting at 172, keyed by the 1-based No. column,
 			// so No. 1 starts at 212. Bytes 0-15 hold the description, 16 the air interface, 17
 			// scan/track, 18-19 are zero, and 20-23 hold the frequency in Hz.
-			off = off * 40 + 172;
+			off = off * 40 + p25recvForm.PARAMS_SIZE;
 			parent.dev[off + 16] = aiCode(li.SubItems[2].Text);
 			if(checkBoxScanTrack.Checked)
 				parent.dev[off + 17] = 1;
@@ -1110,7 +1110,7 @@ namespace p25recv_tuner
 				li = listViewMem.Items[i];
 				// Here the record offset comes from the zero-based list position, so row 0 starts
 				// at 172.
-				off = i * 40 + 172;
+				off = i * 40 + p25recvForm.PARAMS_SIZE;
 				parent.dev[off + 16] = aiCode(li.SubItems[2].Text);
 				if(checkBoxScanTrack.Checked)
 					parent.dev[off + 17] = 1;
@@ -1638,7 +1638,7 @@ namespace p25recv_tuner
 			if (int.TryParse(s, out ii))
 			{
 				// int
-				if ((ii < 1) || (ii > 150))
+				if ((ii < 1) || (ii > p25recvForm.MEM_NUM))
 					e.CancelEdit = true;
 			}
 			else e.CancelEdit = true;

@@ -74,7 +74,7 @@ namespace p25recv_tuner
 		/// </summary>
 		public void setData(int idx)
 		{
-			int off = 172 + idx * 40;
+			int off = p25recvForm.PARAMS_SIZE + idx * 40;
 			byte aif = parent.dev[off + 16];
 
 			index = idx;
@@ -96,7 +96,7 @@ namespace p25recv_tuner
 		/// </summary>
 		private void store()
 		{
-			int off = 172 + index * 40;
+			int off = p25recvForm.PARAMS_SIZE + index * 40;
 			decimal freq;
 			byte aif, scan;
 			string s = textBoxComment.Text;

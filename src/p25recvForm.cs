@@ -38,10 +38,10 @@ namespace p25recv_tuner
         const byte CMD_MEM_SELECT = 6;
         const byte CMD_SCAN = 7;
         const byte CMD_SET_FREQ = 8;
-        const int PARAMS_SIZE = 172;
+        public const int PARAMS_SIZE = 172;
         const int MEM_BLOCK_SIZE = 1000;
         const int MEM_BLOCKS = 6;
-        const int MEM_NUM = 150;
+        public const int MEM_NUM = 150;
 
         // Air interface names by code, as the recall list shows them.
         public static readonly string[] aiNames = { "P25", "DMR", "DMR TS1", "DMR TS2", "S.FUSION", "NXDN 4800", "NXDN 9600" };
