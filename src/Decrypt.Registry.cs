@@ -19,11 +19,11 @@ namespace p25recv_tuner
 
             // Each key is read on its own, so a missing entry for one standard only resets that
             // entry and leaves the others as they were.
-            object regValue1 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keyp25");
+            object regValueP25 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keyp25");
             // A null result means the value is absent; only then is the default written. The text
             // box keeps whatever text the designer gave it, and the parsed key field is not
             // touched.
-            if (regValue1 == null)
+            if (regValueP25 == null)
             {
                 // The text box is not set to the default here, so on a first run the registry
                 // holds "0" while the form shows its designer text until the window is reloaded.
@@ -33,7 +33,7 @@ namespace p25recv_tuner
             {
                 // The cast assumes the stored value is a string; any other registry value type
                 // would throw here instead of falling back to the default.
-                textBoxP25Key.Text = (string)regValue1;
+                textBoxP25Key.Text = (string)regValueP25;
                 // The stored text is read as hexadecimal, e.g. "1A2B" gives 0x1A2B = 6699.
                 // TryParse leaves p25Key at 0 when the text is empty, has a "0x" prefix or a
                 // non-hex character, or does not fit in 64 bits, so a bad entry quietly becomes
@@ -43,8 +43,8 @@ namespace p25recv_tuner
 
             // Same pattern as the entry above: create the default when missing, otherwise copy the
             // stored text into the box and parse it.
-            object regValue2 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keydmr");
-            if (regValue2 == null)
+            object regValueDmr = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keydmr");
+            if (regValueDmr == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keydmr", regDefault);
             }
@@ -52,7 +52,7 @@ namespace p25recv_tuner
             {
                 // The text is shown unchanged even when it does not parse, so the box can display
                 // a value other than the one held in dmrKey.
-                textBoxDmr.Text = (string)regValue2;
+                textBoxDmr.Text = (string)regValueDmr;
                 // Unlike the entry above, this one is parsed as a decimal byte, so only 0 to 255
                 // is accepted; "255" gives 255, while "256" or "FF" fail and set dmrKey to 0.
                 byte.TryParse(textBoxDmr.Text, out dmrKey);
@@ -62,8 +62,8 @@ namespace p25recv_tuner
             // name's index matches the text box of the same number, and regUpdNxdn writes back
             // under exactly the same names, so renaming one side without the other splits load and
             // save.
-            object regValue3 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn0");
-            if (regValue3 == null)
+            object regValueNxdn0 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn0");
+            if (regValueNxdn0 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn0", regDefault);
             }
@@ -71,652 +71,652 @@ namespace p25recv_tuner
             {
                 // These keys are only copied into their text boxes and not parsed here, so their
                 // format is whatever the user typed and is not checked on load.
-                textBoxNxdnKey0.Text = (string)regValue3;
+                textBoxNxdnKey0.Text = (string)regValueNxdn0;
             }
 
             // Same as keynxdn0: a missing entry gets the default and leaves the box as designed, a
             // present one is copied into the box unchanged.
-            object regValue4 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn1");
-            if (regValue4 == null)
+            object regValueNxdn1 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn1");
+            if (regValueNxdn1 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn1", regDefault);
             }
             else
             {
-                textBoxNxdnKey1.Text = (string)regValue4;
+                textBoxNxdnKey1.Text = (string)regValueNxdn1;
             }
 
             // The remaining entries repeat the keynxdn0 pattern with the next index. Any change to
             // the default or the cast has to be made in all 64 places.
-            object regValue5 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn2");
-            if (regValue5 == null)
+            object regValueNxdn2 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn2");
+            if (regValueNxdn2 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn2", regDefault);
             }
             else
             {
-                textBoxNxdnKey2.Text = (string)regValue5;
+                textBoxNxdnKey2.Text = (string)regValueNxdn2;
             }
 
-            object regValue6 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn3");
-            if (regValue6 == null)
+            object regValueNxdn3 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn3");
+            if (regValueNxdn3 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn3", regDefault);
             }
             else
             {
-                textBoxNxdnKey3.Text = (string)regValue6;
+                textBoxNxdnKey3.Text = (string)regValueNxdn3;
             }
 
-            object regValue7 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn4");
-            if (regValue7 == null)
+            object regValueNxdn4 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn4");
+            if (regValueNxdn4 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn4", regDefault);
             }
             else
             {
-                textBoxNxdnKey4.Text = (string)regValue7;
+                textBoxNxdnKey4.Text = (string)regValueNxdn4;
             }
 
-            object regValue8 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn5");
-            if (regValue8 == null)
+            object regValueNxdn5 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn5");
+            if (regValueNxdn5 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn5", regDefault);
             }
             else
             {
-                textBoxNxdnKey5.Text = (string)regValue8;
+                textBoxNxdnKey5.Text = (string)regValueNxdn5;
             }
 
-            object regValue9 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn6");
-            if (regValue9 == null)
+            object regValueNxdn6 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn6");
+            if (regValueNxdn6 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn6", regDefault);
             }
             else
             {
-                textBoxNxdnKey6.Text = (string)regValue9;
+                textBoxNxdnKey6.Text = (string)regValueNxdn6;
             }
 
-            object regValue10 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn7");
-            if (regValue10 == null)
+            object regValueNxdn7 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn7");
+            if (regValueNxdn7 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn7", regDefault);
             }
             else
             {
-                textBoxNxdnKey7.Text = (string)regValue10;
+                textBoxNxdnKey7.Text = (string)regValueNxdn7;
             }
 
             // Same pattern; the value name and the text box must carry the same number.
-            object regValue11 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn8");
-            if (regValue11 == null)
+            object regValueNxdn8 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn8");
+            if (regValueNxdn8 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn8", regDefault);
             }
             else
             {
-                textBoxNxdnKey8.Text = (string)regValue11;
+                textBoxNxdnKey8.Text = (string)regValueNxdn8;
             }
 
-            object regValue12 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn9");
-            if (regValue12 == null)
+            object regValueNxdn9 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn9");
+            if (regValueNxdn9 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn9", regDefault);
             }
             else
             {
-                textBoxNxdnKey9.Text = (string)regValue12;
+                textBoxNxdnKey9.Text = (string)regValueNxdn9;
             }
 
-            object regValue13 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn10");
-            if (regValue13 == null)
+            object regValueNxdn10 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn10");
+            if (regValueNxdn10 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn10", regDefault);
             }
             else
             {
-                textBoxNxdnKey10.Text = (string)regValue13;
+                textBoxNxdnKey10.Text = (string)regValueNxdn10;
             }
 
-            object regValue14 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn11");
-            if (regValue14 == null)
+            object regValueNxdn11 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn11");
+            if (regValueNxdn11 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn11", regDefault);
             }
             else
             {
-                textBoxNxdnKey11.Text = (string)regValue14;
+                textBoxNxdnKey11.Text = (string)regValueNxdn11;
             }
 
-            object regValue15 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn12");
-            if (regValue15 == null)
+            object regValueNxdn12 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn12");
+            if (regValueNxdn12 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn12", regDefault);
             }
             else
             {
-                textBoxNxdnKey12.Text = (string)regValue15;
+                textBoxNxdnKey12.Text = (string)regValueNxdn12;
             }
 
-            object regValue16 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn13");
-            if (regValue16 == null)
+            object regValueNxdn13 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn13");
+            if (regValueNxdn13 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn13", regDefault);
             }
             else
             {
-                textBoxNxdnKey13.Text = (string)regValue16;
+                textBoxNxdnKey13.Text = (string)regValueNxdn13;
             }
 
             // Same pattern; the value name and the text box must carry the same number.
-            object regValue17 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn14");
-            if (regValue17 == null)
+            object regValueNxdn14 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn14");
+            if (regValueNxdn14 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn14", regDefault);
             }
             else
             {
-                textBoxNxdnKey14.Text = (string)regValue17;
+                textBoxNxdnKey14.Text = (string)regValueNxdn14;
             }
 
-            object regValue18 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn15");
-            if (regValue18 == null)
+            object regValueNxdn15 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn15");
+            if (regValueNxdn15 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn15", regDefault);
             }
             else
             {
-                textBoxNxdnKey15.Text = (string)regValue18;
+                textBoxNxdnKey15.Text = (string)regValueNxdn15;
             }
 
-            object regValue19 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn16");
-            if (regValue19 == null)
+            object regValueNxdn16 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn16");
+            if (regValueNxdn16 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn16", regDefault);
             }
             else
             {
-                textBoxNxdnKey16.Text = (string)regValue19;
+                textBoxNxdnKey16.Text = (string)regValueNxdn16;
             }
 
-            object regValue20 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn17");
-            if (regValue20 == null)
+            object regValueNxdn17 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn17");
+            if (regValueNxdn17 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn17", regDefault);
             }
             else
             {
-                textBoxNxdnKey17.Text = (string)regValue20;
+                textBoxNxdnKey17.Text = (string)regValueNxdn17;
             }
 
-            object regValue21 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn18");
-            if (regValue21 == null)
+            object regValueNxdn18 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn18");
+            if (regValueNxdn18 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn18", regDefault);
             }
             else
             {
-                textBoxNxdnKey18.Text = (string)regValue21;
+                textBoxNxdnKey18.Text = (string)regValueNxdn18;
             }
 
-            object regValue22 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn19");
-            if (regValue22 == null)
+            object regValueNxdn19 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn19");
+            if (regValueNxdn19 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn19", regDefault);
             }
             else
             {
-                textBoxNxdnKey19.Text = (string)regValue22;
+                textBoxNxdnKey19.Text = (string)regValueNxdn19;
             }
 
             // Same pattern; the value name and the text box must carry the same number.
-            object regValue23 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn20");
-            if (regValue23 == null)
+            object regValueNxdn20 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn20");
+            if (regValueNxdn20 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn20", regDefault);
             }
             else
             {
-                textBoxNxdnKey20.Text = (string)regValue23;
+                textBoxNxdnKey20.Text = (string)regValueNxdn20;
             }
 
-            object regValue24 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn21");
-            if (regValue24 == null)
+            object regValueNxdn21 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn21");
+            if (regValueNxdn21 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn21", regDefault);
             }
             else
             {
-                textBoxNxdnKey21.Text = (string)regValue24;
+                textBoxNxdnKey21.Text = (string)regValueNxdn21;
             }
 
-            object regValue25 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn22");
-            if (regValue25 == null)
+            object regValueNxdn22 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn22");
+            if (regValueNxdn22 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn22", regDefault);
             }
             else
             {
-                textBoxNxdnKey22.Text = (string)regValue25;
+                textBoxNxdnKey22.Text = (string)regValueNxdn22;
             }
 
-            object regValue26 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn23");
-            if (regValue26 == null)
+            object regValueNxdn23 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn23");
+            if (regValueNxdn23 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn23", regDefault);
             }
             else
             {
-                textBoxNxdnKey23.Text = (string)regValue26;
+                textBoxNxdnKey23.Text = (string)regValueNxdn23;
             }
 
-            object regValue27 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn24");
-            if (regValue27 == null)
+            object regValueNxdn24 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn24");
+            if (regValueNxdn24 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn24", regDefault);
             }
             else
             {
-                textBoxNxdnKey24.Text = (string)regValue27;
+                textBoxNxdnKey24.Text = (string)regValueNxdn24;
             }
 
-            object regValue28 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn25");
-            if (regValue28 == null)
+            object regValueNxdn25 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn25");
+            if (regValueNxdn25 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn25", regDefault);
             }
             else
             {
-                textBoxNxdnKey25.Text = (string)regValue28;
+                textBoxNxdnKey25.Text = (string)regValueNxdn25;
             }
 
             // Same pattern; the value name and the text box must carry the same number.
-            object regValue29 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn26");
-            if (regValue29 == null)
+            object regValueNxdn26 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn26");
+            if (regValueNxdn26 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn26", regDefault);
             }
             else
             {
-                textBoxNxdnKey26.Text = (string)regValue29;
+                textBoxNxdnKey26.Text = (string)regValueNxdn26;
             }
 
-            object regValue30 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn27");
-            if (regValue30 == null)
+            object regValueNxdn27 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn27");
+            if (regValueNxdn27 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn27", regDefault);
             }
             else
             {
-                textBoxNxdnKey27.Text = (string)regValue30;
+                textBoxNxdnKey27.Text = (string)regValueNxdn27;
             }
 
-            object regValue31 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn28");
-            if (regValue31 == null)
+            object regValueNxdn28 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn28");
+            if (regValueNxdn28 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn28", regDefault);
             }
             else
             {
-                textBoxNxdnKey28.Text = (string)regValue31;
+                textBoxNxdnKey28.Text = (string)regValueNxdn28;
             }
 
-            object regValue32 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn29");
-            if (regValue32 == null)
+            object regValueNxdn29 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn29");
+            if (regValueNxdn29 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn29", regDefault);
             }
             else
             {
-                textBoxNxdnKey29.Text = (string)regValue32;
+                textBoxNxdnKey29.Text = (string)regValueNxdn29;
             }
 
-            object regValue33 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn30");
-            if (regValue33 == null)
+            object regValueNxdn30 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn30");
+            if (regValueNxdn30 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn30", regDefault);
             }
             else
             {
-                textBoxNxdnKey30.Text = (string)regValue33;
+                textBoxNxdnKey30.Text = (string)regValueNxdn30;
             }
 
-            object regValue34 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn31");
-            if (regValue34 == null)
+            object regValueNxdn31 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn31");
+            if (regValueNxdn31 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn31", regDefault);
             }
             else
             {
-                textBoxNxdnKey31.Text = (string)regValue34;
+                textBoxNxdnKey31.Text = (string)regValueNxdn31;
             }
 
             // Same pattern; the value name and the text box must carry the same number.
-            object regValue35 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn32");
-            if (regValue35 == null)
+            object regValueNxdn32 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn32");
+            if (regValueNxdn32 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn32", regDefault);
             }
             else
             {
-                textBoxNxdnKey32.Text = (string)regValue35;
+                textBoxNxdnKey32.Text = (string)regValueNxdn32;
             }
 
-            object regValue36 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn33");
-            if (regValue36 == null)
+            object regValueNxdn33 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn33");
+            if (regValueNxdn33 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn33", regDefault);
             }
             else
             {
-                textBoxNxdnKey33.Text = (string)regValue36;
+                textBoxNxdnKey33.Text = (string)regValueNxdn33;
             }
 
-            object regValue37 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn34");
-            if (regValue37 == null)
+            object regValueNxdn34 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn34");
+            if (regValueNxdn34 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn34", regDefault);
             }
             else
             {
-                textBoxNxdnKey34.Text = (string)regValue37;
+                textBoxNxdnKey34.Text = (string)regValueNxdn34;
             }
 
-            object regValue38 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn35");
-            if (regValue38 == null)
+            object regValueNxdn35 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn35");
+            if (regValueNxdn35 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn35", regDefault);
             }
             else
             {
-                textBoxNxdnKey35.Text = (string)regValue38;
+                textBoxNxdnKey35.Text = (string)regValueNxdn35;
             }
 
-            object regValue39 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn36");
-            if (regValue39 == null)
+            object regValueNxdn36 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn36");
+            if (regValueNxdn36 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn36", regDefault);
             }
             else
             {
-                textBoxNxdnKey36.Text = (string)regValue39;
+                textBoxNxdnKey36.Text = (string)regValueNxdn36;
             }
 
-            object regValue40 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn37");
-            if (regValue40 == null)
+            object regValueNxdn37 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn37");
+            if (regValueNxdn37 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn37", regDefault);
             }
             else
             {
-                textBoxNxdnKey37.Text = (string)regValue40;
+                textBoxNxdnKey37.Text = (string)regValueNxdn37;
             }
 
             // Same pattern; the value name and the text box must carry the same number.
-            object regValue41 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn38");
-            if (regValue41 == null)
+            object regValueNxdn38 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn38");
+            if (regValueNxdn38 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn38", regDefault);
             }
             else
             {
-                textBoxNxdnKey38.Text = (string)regValue41;
+                textBoxNxdnKey38.Text = (string)regValueNxdn38;
             }
 
-            object regValue42 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn39");
-            if (regValue42 == null)
+            object regValueNxdn39 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn39");
+            if (regValueNxdn39 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn39", regDefault);
             }
             else
             {
-                textBoxNxdnKey39.Text = (string)regValue42;
+                textBoxNxdnKey39.Text = (string)regValueNxdn39;
             }
 
-            object regValue43 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn40");
-            if (regValue43 == null)
+            object regValueNxdn40 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn40");
+            if (regValueNxdn40 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn40", regDefault);
             }
             else
             {
-                textBoxNxdnKey40.Text = (string)regValue43;
+                textBoxNxdnKey40.Text = (string)regValueNxdn40;
             }
 
-            object regValue44 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn41");
-            if (regValue44 == null)
+            object regValueNxdn41 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn41");
+            if (regValueNxdn41 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn41", regDefault);
             }
             else
             {
-                textBoxNxdnKey41.Text = (string)regValue44;
+                textBoxNxdnKey41.Text = (string)regValueNxdn41;
             }
 
-            object regValue45 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn42");
-            if (regValue45 == null)
+            object regValueNxdn42 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn42");
+            if (regValueNxdn42 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn42", regDefault);
             }
             else
             {
-                textBoxNxdnKey42.Text = (string)regValue45;
+                textBoxNxdnKey42.Text = (string)regValueNxdn42;
             }
 
-            object regValue46 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn43");
-            if (regValue46 == null)
+            object regValueNxdn43 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn43");
+            if (regValueNxdn43 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn43", regDefault);
             }
             else
             {
-                textBoxNxdnKey43.Text = (string)regValue46;
+                textBoxNxdnKey43.Text = (string)regValueNxdn43;
             }
 
             // Same pattern; the value name and the text box must carry the same number.
-            object regValue47 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn44");
-            if (regValue47 == null)
+            object regValueNxdn44 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn44");
+            if (regValueNxdn44 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn44", regDefault);
             }
             else
             {
-                textBoxNxdnKey44.Text = (string)regValue47;
+                textBoxNxdnKey44.Text = (string)regValueNxdn44;
             }
 
-            object regValue48 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn45");
-            if (regValue48 == null)
+            object regValueNxdn45 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn45");
+            if (regValueNxdn45 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn45", regDefault);
             }
             else
             {
-                textBoxNxdnKey45.Text = (string)regValue48;
+                textBoxNxdnKey45.Text = (string)regValueNxdn45;
             }
 
-            object regValue49 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn46");
-            if (regValue49 == null)
+            object regValueNxdn46 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn46");
+            if (regValueNxdn46 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn46", regDefault);
             }
             else
             {
-                textBoxNxdnKey46.Text = (string)regValue49;
+                textBoxNxdnKey46.Text = (string)regValueNxdn46;
             }
 
-            object regValue50 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn47");
-            if (regValue50 == null)
+            object regValueNxdn47 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn47");
+            if (regValueNxdn47 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn47", regDefault);
             }
             else
             {
-                textBoxNxdnKey47.Text = (string)regValue50;
+                textBoxNxdnKey47.Text = (string)regValueNxdn47;
             }
 
-            object regValue51 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn48");
-            if (regValue51 == null)
+            object regValueNxdn48 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn48");
+            if (regValueNxdn48 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn48", regDefault);
             }
             else
             {
-                textBoxNxdnKey48.Text = (string)regValue51;
+                textBoxNxdnKey48.Text = (string)regValueNxdn48;
             }
 
-            object regValue52 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn49");
-            if (regValue52 == null)
+            object regValueNxdn49 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn49");
+            if (regValueNxdn49 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn49", regDefault);
             }
             else
             {
-                textBoxNxdnKey49.Text = (string)regValue52;
+                textBoxNxdnKey49.Text = (string)regValueNxdn49;
             }
 
             // Same pattern; the value name and the text box must carry the same number.
-            object regValue53 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn50");
-            if (regValue53 == null)
+            object regValueNxdn50 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn50");
+            if (regValueNxdn50 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn50", regDefault);
             }
             else
             {
-                textBoxNxdnKey50.Text = (string)regValue53;
+                textBoxNxdnKey50.Text = (string)regValueNxdn50;
             }
 
-            object regValue54 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn51");
-            if (regValue54 == null)
+            object regValueNxdn51 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn51");
+            if (regValueNxdn51 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn51", regDefault);
             }
             else
             {
-                textBoxNxdnKey51.Text = (string)regValue54;
+                textBoxNxdnKey51.Text = (string)regValueNxdn51;
             }
 
-            object regValue55 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn52");
-            if (regValue55 == null)
+            object regValueNxdn52 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn52");
+            if (regValueNxdn52 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn52", regDefault);
             }
             else
             {
-                textBoxNxdnKey52.Text = (string)regValue55;
+                textBoxNxdnKey52.Text = (string)regValueNxdn52;
             }
 
-            object regValue56 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn53");
-            if (regValue56 == null)
+            object regValueNxdn53 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn53");
+            if (regValueNxdn53 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn53", regDefault);
             }
             else
             {
-                textBoxNxdnKey53.Text = (string)regValue56;
+                textBoxNxdnKey53.Text = (string)regValueNxdn53;
             }
 
-            object regValue57 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn54");
-            if (regValue57 == null)
+            object regValueNxdn54 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn54");
+            if (regValueNxdn54 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn54", regDefault);
             }
             else
             {
-                textBoxNxdnKey54.Text = (string)regValue57;
+                textBoxNxdnKey54.Text = (string)regValueNxdn54;
             }
 
-            object regValue58 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn55");
-            if (regValue58 == null)
+            object regValueNxdn55 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn55");
+            if (regValueNxdn55 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn55", regDefault);
             }
             else
             {
-                textBoxNxdnKey55.Text = (string)regValue58;
+                textBoxNxdnKey55.Text = (string)regValueNxdn55;
             }
 
             // Same pattern; the value name and the text box must carry the same number.
-            object regValue59 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn56");
-            if (regValue59 == null)
+            object regValueNxdn56 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn56");
+            if (regValueNxdn56 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn56", regDefault);
             }
             else
             {
-                textBoxNxdnKey56.Text = (string)regValue59;
+                textBoxNxdnKey56.Text = (string)regValueNxdn56;
             }
 
-            object regValue60 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn57");
-            if (regValue60 == null)
+            object regValueNxdn57 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn57");
+            if (regValueNxdn57 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn57", regDefault);
             }
             else
             {
-                textBoxNxdnKey57.Text = (string)regValue60;
+                textBoxNxdnKey57.Text = (string)regValueNxdn57;
             }
 
-            object regValue61 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn58");
-            if (regValue61 == null)
+            object regValueNxdn58 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn58");
+            if (regValueNxdn58 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn58", regDefault);
             }
             else
             {
-                textBoxNxdnKey58.Text = (string)regValue61;
+                textBoxNxdnKey58.Text = (string)regValueNxdn58;
             }
 
-            object regValue62 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn59");
-            if (regValue62 == null)
+            object regValueNxdn59 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn59");
+            if (regValueNxdn59 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn59", regDefault);
             }
             else
             {
-                textBoxNxdnKey59.Text = (string)regValue62;
+                textBoxNxdnKey59.Text = (string)regValueNxdn59;
             }
 
-            object regValue63 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn60");
-            if (regValue63 == null)
+            object regValueNxdn60 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn60");
+            if (regValueNxdn60 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn60", regDefault);
             }
             else
             {
-                textBoxNxdnKey60.Text = (string)regValue63;
+                textBoxNxdnKey60.Text = (string)regValueNxdn60;
             }
 
-            object regValue64 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn61");
-            if (regValue64 == null)
+            object regValueNxdn61 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn61");
+            if (regValueNxdn61 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn61", regDefault);
             }
             else
             {
-                textBoxNxdnKey61.Text = (string)regValue64;
+                textBoxNxdnKey61.Text = (string)regValueNxdn61;
             }
 
-            object regValue65 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn62");
-            if (regValue65 == null)
+            object regValueNxdn62 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn62");
+            if (regValueNxdn62 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn62", regDefault);
             }
             else
             {
-                textBoxNxdnKey62.Text = (string)regValue65;
+                textBoxNxdnKey62.Text = (string)regValueNxdn62;
             }
 
             // Last key of the range. Index 63 gives 64 entries in all, the same count that
             // regUpdNxdn saves.
-            object regValue66 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn63");
-            if (regValue66 == null)
+            object regValueNxdn63 = parent.regGetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn63");
+            if (regValueNxdn63 == null)
             {
                 parent.regSetValue("SOFTWARE\\Ham Radio Works\\ADCR25", "keynxdn63", regDefault);
             }
             else
             {
-                textBoxNxdnKey63.Text = (string)regValue66;
+                textBoxNxdnKey63.Text = (string)regValueNxdn63;
             }
         }
 

@@ -18,7 +18,7 @@ namespace p25recv_tuner
 
         p25recvForm parent;         // parent handle
         Color mainColor;            // Display foreground (text) color
-        string nxdnKey;             // Temp string used to build and display the NXDN key
+        string nxdnKey;             // Text of the NXDN key box on entry, put back when the box is left empty
         /// <summary>
         /// A ulong holds the P25 key, so the key has at most 64 bits, from 0 to
         /// 18446744073709551615.
@@ -28,7 +28,7 @@ namespace p25recv_tuner
         /// A byte holds the DMR key, so its value is limited to the range 0 to 255.
         /// </summary>
         byte dmrKey;
-        bool storing;               // Flag that indicates storing a key under the specified alias
+        bool storing;               // Set while a key store waits for the receiver's answer
         System.Timers.Timer clrTimer;          // Field update timer
 
         /// <summary>

@@ -339,7 +339,7 @@ namespace p25recv_tuner
 		}
 		
 		// checkbox state changed
-		void checkBoxFilterEna_CheckStateChanged(object sender, System.EventArgs e)
+		void checkBoxAsEna_CheckStateChanged(object sender, System.EventArgs e)
 		{
 			showMod();
 		}
@@ -487,7 +487,7 @@ namespace p25recv_tuner
 			this.checkBoxAsEna.Text = "X";
 			this.checkBoxAsEna.UseVisualStyleBackColor = true;
 			this.checkBoxAsEna.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
-			this.checkBoxAsEna.CheckStateChanged += new System.EventHandler(this.checkBoxFilterEna_CheckStateChanged);
+			this.checkBoxAsEna.CheckStateChanged += new System.EventHandler(this.checkBoxAsEna_CheckStateChanged);
 			// 
 			// labelAsEna
 			// 

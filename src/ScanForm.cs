@@ -178,7 +178,7 @@ namespace p25recv_tuner
 			this.checkBoxNXDN.TabIndex = 38;
 			this.checkBoxNXDN.Text = "X";
 			this.checkBoxNXDN.UseVisualStyleBackColor = true;
-			this.checkBoxNXDN.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
+			this.checkBoxNXDN.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
 			// 
 			// labelNXDN
 			// 
@@ -199,7 +199,7 @@ namespace p25recv_tuner
 			this.checkBoxSysFus.TabIndex = 38;
 			this.checkBoxSysFus.Text = "X";
 			this.checkBoxSysFus.UseVisualStyleBackColor = true;
-			this.checkBoxSysFus.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
+			this.checkBoxSysFus.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
 			// 
 			// labelSystemFusion
 			// 
@@ -220,7 +220,7 @@ namespace p25recv_tuner
 			this.checkBoxDmr.TabIndex = 38;
 			this.checkBoxDmr.Text = "X";
 			this.checkBoxDmr.UseVisualStyleBackColor = true;
-			this.checkBoxDmr.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
+			this.checkBoxDmr.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
 			// 
 			// labelDmr
 			// 
@@ -243,7 +243,7 @@ namespace p25recv_tuner
 			this.checkBoxP25.TabIndex = 38;
 			this.checkBoxP25.Text = "X";
 			this.checkBoxP25.UseVisualStyleBackColor = true;
-			this.checkBoxP25.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
+			this.checkBoxP25.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
 			// 
 			// labelP25
 			// 
@@ -544,9 +544,9 @@ namespace p25recv_tuner
 			this.checkBoxScan.Text = "START";
 			this.toolTip.SetToolTip(this.checkBoxScan, "Start/Stop searching");
 			this.checkBoxScan.UseVisualStyleBackColor = true;
-			this.checkBoxScan.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
-			this.checkBoxScan.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseDown);
-			this.checkBoxScan.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseUp);
+			this.checkBoxScan.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
+			this.checkBoxScan.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseDown);
+			this.checkBoxScan.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseUp);
 			// 
 			// checkBoxStore
 			// 
@@ -559,9 +559,9 @@ namespace p25recv_tuner
 			this.checkBoxStore.Text = "STORE";
 			this.toolTip.SetToolTip(this.checkBoxStore, "Store in memory");
 			this.checkBoxStore.UseVisualStyleBackColor = true;
-			this.checkBoxStore.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
-			this.checkBoxStore.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseDown);
-			this.checkBoxStore.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseUp);
+			this.checkBoxStore.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
+			this.checkBoxStore.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseDown);
+			this.checkBoxStore.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseUp);
 			// 
 			// checkBoxDel
 			// 
@@ -574,9 +574,9 @@ namespace p25recv_tuner
 			this.checkBoxDel.Text = "DELETE";
 			this.toolTip.SetToolTip(this.checkBoxDel, "Delete selected channels");
 			this.checkBoxDel.UseVisualStyleBackColor = true;
-			this.checkBoxDel.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
-			this.checkBoxDel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseDown);
-			this.checkBoxDel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseUp);
+			this.checkBoxDel.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
+			this.checkBoxDel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseDown);
+			this.checkBoxDel.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseUp);
 			// 
 			// checkBoxLoop
 			// 
@@ -589,7 +589,7 @@ namespace p25recv_tuner
 			this.checkBoxLoop.Text = "LOOP";
 			this.toolTip.SetToolTip(this.checkBoxLoop, "Loop search");
 			this.checkBoxLoop.UseVisualStyleBackColor = true;
-			this.checkBoxLoop.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
+			this.checkBoxLoop.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
 			// 
 			// checkBoxLog
 			// 
@@ -602,9 +602,9 @@ namespace p25recv_tuner
 			this.checkBoxLog.Text = "LOG START";
 			this.toolTip.SetToolTip(this.checkBoxLog, "Start/Stop search logging");
 			this.checkBoxLog.UseVisualStyleBackColor = true;
-			this.checkBoxLog.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
-			this.checkBoxLog.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseDown);
-			this.checkBoxLog.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseUp);
+			this.checkBoxLog.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
+			this.checkBoxLog.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseDown);
+			this.checkBoxLog.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseUp);
 			// 
 			// checkBoxClose
 			// 
@@ -617,9 +617,9 @@ namespace p25recv_tuner
 			this.checkBoxClose.Text = "CLOSE";
 			this.toolTip.SetToolTip(this.checkBoxClose, "Close search");
 			this.checkBoxClose.UseVisualStyleBackColor = true;
-			this.checkBoxClose.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
-			this.checkBoxClose.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseDown);
-			this.checkBoxClose.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBoxEdit_MouseUp);
+			this.checkBoxClose.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
+			this.checkBoxClose.MouseDown += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseDown);
+			this.checkBoxClose.MouseUp += new System.Windows.Forms.MouseEventHandler(this.checkBox_MouseUp);
 			// 
 			// saveFileDialogLog
 			// 
@@ -646,7 +646,7 @@ namespace p25recv_tuner
 			this.checkBoxScanTrack.TabIndex = 38;
 			this.checkBoxScanTrack.Text = "X";
 			this.checkBoxScanTrack.UseVisualStyleBackColor = true;
-			this.checkBoxScanTrack.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBoxEdit_Paint);
+			this.checkBoxScanTrack.Paint += new System.Windows.Forms.PaintEventHandler(this.checkBox_Paint);
 			// 
 			// ScanForm
 			// 
@@ -828,7 +828,7 @@ namespace p25recv_tuner
 			gr.DrawLine(new Pen(Color.FromArgb(mainColor.R - 40, mainColor.G - 40, mainColor.B - 40), 1), 2, r.Height - 3, r.Width - 3, r.Height - 3);
 		}
 		
-		private void checkBoxEdit_Paint(object sender, PaintEventArgs e)
+		private void checkBox_Paint(object sender, PaintEventArgs e)
 		{
 			CheckBox cb = (System.Windows.Forms.CheckBox)sender;
 			Graphics gr = e.Graphics;
@@ -861,7 +861,7 @@ namespace p25recv_tuner
 			}
 		}
 		
-		private void checkBoxEdit_MouseDown(object sender, MouseEventArgs e)
+		private void checkBox_MouseDown(object sender, MouseEventArgs e)
 		{
 			CheckBox cb = (System.Windows.Forms.CheckBox)sender;
 			
@@ -940,7 +940,7 @@ namespace p25recv_tuner
 			}
 		}
 
-		private void checkBoxEdit_MouseUp(object sender, MouseEventArgs e)
+		private void checkBox_MouseUp(object sender, MouseEventArgs e)
 		{
 			CheckBox cb = (System.Windows.Forms.CheckBox)sender;
 			cb.Checked = false;
